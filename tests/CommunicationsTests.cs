@@ -25,7 +25,7 @@ namespace Dranenix.Tests
         }
 
         [Fact]
-        public void ReadCongigurationReadsOnlyMotorModules()
+        public void ReadConfigurationReadsOnlyMotorModules()
         {
             var path = Path.GetTempFileName();
             File.WriteAllText(path,
@@ -35,14 +35,14 @@ namespace Dranenix.Tests
                 + "<AzipodThruster><Id>AZ2</Id><Thruster><Id>4</Id></Thruster><ServoMotor><Id>B</Id></ServoMotor></AzipodThruster>"
                 + "</AzipodThrusters></Module></Modules>");
 
-            var module = (MotorModule)Assert.Single(ConfigurationReader.ReadCongiguration(path));
+            var module = (MotorModule)Assert.Single(ConfigurationReader.ReadConfiguration(path));
             File.Delete(path);
 
             Assert.Equal("M1", module.Address);
-            Assert.Equal(new[] { "AZ1", "AZ2" }, module.RegsiterdComponents);
+            Assert.Equal(new[] { "AZ1", "AZ2" }, module.RegisteredComponents);
             Assert.Equal(4, module.AzipodThrusters[1].Thruster.Index);
             Assert.Equal("B", module.AzipodThrusters[1].ServoMotor.Index);
-            Assert.Null(ConfigurationReader.ReadCongiguration(path));
+            Assert.Null(ConfigurationReader.ReadConfiguration(path));
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace Dranenix.Tests
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
             var module = new MotorModule();
             var azipod = Azipod("AZ1");
-            azipod.Temperatre = 21.5;
+            azipod.Temperature = 21.5;
             azipod.Thruster.Power = 40;
             azipod.Thruster.Direction = 'B';
             azipod.ServoMotor.Angle = 90;

@@ -15,10 +15,10 @@ namespace Dranenix.Communications
 
         public CommunicationIO()
         { }
-        public CommunicationIO(string comPort, int baudRate, int databts, int stopbits)
+        public CommunicationIO(string comPort, int baudRate, int databits, int stopbits)
         {
             // Parity and stop bits are fixed to None and One; the stopbits argument is not used.
-            communicationPort = new SerialPort(comPort, baudRate, Parity.None, databts, System.IO.Ports.StopBits.One);
+            communicationPort = new SerialPort(comPort, baudRate, Parity.None, databits, StopBits.One);
         }
 
         public string QueryData(string command)

@@ -13,7 +13,7 @@ namespace Dranenix.Communications
         /// A missing Type, Id or ServoMotor/Id node throws a NullReferenceException, and a
         /// non-numeric Thruster/Id makes int.Parse throw.
         /// </summary>
-        public static ICollection<IComunicationModule> ReadCongiguration(string xmlPath)
+        public static ICollection<ICommunicationModule> ReadConfiguration(string xmlPath)
         {
             if (!File.Exists(xmlPath))
                 return null;
@@ -21,7 +21,7 @@ namespace Dranenix.Communications
             XmlDocument doc = new XmlDocument();
             doc.Load(xmlPath);
 
-            List<IComunicationModule> modules = new List<IComunicationModule>();
+            List<ICommunicationModule> modules = new List<ICommunicationModule>();
 
             foreach (XmlNode xmlModule in doc.SelectNodes("Modules/Module"))
             {
@@ -45,7 +45,7 @@ namespace Dranenix.Communications
 
                     // Each azipod Id is registered as a component, so the Master can route
                     // requests to this module by that Id.
-                    module.RegsiterdComponents.Add(azipodThruster.Id);
+                    module.RegisteredComponents.Add(azipodThruster.Id);
                     module.AzipodThrusters.Add(azipodThruster);
                 }
 
@@ -55,7 +55,7 @@ namespace Dranenix.Communications
             return modules;
         }
 
-        static IComunicationModule Factroy(string type)
+        static ICommunicationModule Factory(string type)
         { 
             return null;
         }

@@ -9,23 +9,23 @@ namespace Dranenix.Communications
 {
     public class Master : IAUVPublisher
     {
-        List<IComunicationModule> modules;
+        List<ICommunicationModule> modules;
         private CommunicationIO _communication;
 
-        Dictionary<string, IComunicationModule> modulesFast;
+        Dictionary<string, ICommunicationModule> modulesFast;
 
-        private Thread workingTherad;
+        private Thread workingThread;
         private bool isOn = true;
         private readonly object _locker = new object();
         public Master()
         {
             // The List constructor throws if the configuration file is missing, because the reader
             // then returns null.
-            modules = new List<IComunicationModule>(ConfigurationReader.ReadCongiguration("econfiguration.xml"));
-            modulesFast = new Dictionary<string, IComunicationModule>();
-            foreach (IComunicationModule module in modules)
+            modules = new List<ICommunicationModule>(ConfigurationReader.ReadConfiguration("econfiguration.xml"));
+            modulesFast = new Dictionary<string, ICommunicationModule>();
+            foreach (ICommunicationModule module in modules)
             {
-                foreach (string component in module.RegsiterdComponents)
+                foreach (string component in module.RegisteredComponents)
                 {
                     // Dictionary.Add throws on a duplicate component Id, even when the duplicate
                     // belongs to another module.

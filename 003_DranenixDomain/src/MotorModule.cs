@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Dranenix.Domain
 {
-    public class MotorModule : IComunicationModule
+    public class MotorModule : ICommunicationModule
     {
 
         private const string COMM_START="(";
@@ -20,14 +20,14 @@ namespace Dranenix.Domain
         public MotorModule()
         {
             AzipodThrusters = new List<AzipodThruster>();
-            RegsiterdComponents = new List<string>();
+            RegisteredComponents = new List<string>();
         }
 
         public string Address {get;set;}
 
-        #region IComunicationModule Members
+        #region ICommunicationModule Members
 
-        public ICollection<string> RegsiterdComponents {get;set;}
+        public ICollection<string> RegisteredComponents {get;set;}
 
         /// <summary>
         /// Collects commands only for changed parts and clears their Changed flags, so a second
@@ -69,7 +69,7 @@ namespace Dranenix.Domain
 
 			var result = new Dictionary<string,string> 
 			{
-				{"Temp",azipodThruster.Temperatre.ToString("###.000")},
+				{"Temp",azipodThruster.Temperature.ToString("###.000")},
 				{"Power",azipodThruster.Thruster.Power.ToString()},
 				{"Angle",azipodThruster.ServoMotor.Angle.ToString()},
 				{"Direction",azipodThruster.Thruster.Direction.ToString()},

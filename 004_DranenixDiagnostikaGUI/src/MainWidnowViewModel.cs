@@ -24,7 +24,7 @@ namespace Dranenix.DiagnostikaGUI
             {
                 Id = "AZFRL",
                 ServoMotor = new ServoMotor { Angle = 0, Index = "A" },
-                Temperatre = 22.0,
+                Temperature = 22.0,
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
@@ -36,7 +36,7 @@ namespace Dranenix.DiagnostikaGUI
             {
                 Id = "AZFRR",
                 ServoMotor = new ServoMotor { Angle = 0, Index = "A" },
-                Temperatre = 22.0,
+                Temperature = 22.0,
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
@@ -46,7 +46,7 @@ namespace Dranenix.DiagnostikaGUI
             {
                 Id = "AZBAL",
                 ServoMotor = new ServoMotor { Angle = 0, Index = "A" },
-                Temperatre = 22.0,
+                Temperature = 22.0,
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
@@ -56,7 +56,7 @@ namespace Dranenix.DiagnostikaGUI
             {
                 Id = "AZBAR",
                 ServoMotor = new ServoMotor { Angle = 0, Index = "A" },
-                Temperatre = 22.0,
+                Temperature = 22.0,
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 

@@ -6,11 +6,11 @@ namespace Dranenix.Domain
     /// Contract for a module that turns changed component values into text commands and reports
     /// current values by address.
     /// </summary>
-    public interface IComunicationModule
+    public interface ICommunicationModule
     {
         string Address { get; set; }
 
-        ICollection<string> RegsiterdComponents {get;set;}
+        ICollection<string> RegisteredComponents {get;set;}
    
         ICollection<string> GetCommands();
 
@@ -26,7 +26,7 @@ namespace Dranenix.Domain
         public Thruster Thruster { get; set; }
 
         public ServoMotor ServoMotor { get; set; }
-        public double Temperatre { get; set; }
+        public double Temperature { get; set; }
 
     }
 
