@@ -12,19 +12,19 @@ namespace Dranenix.Tests
     {
         private readonly AzipodThruster azipod = new AzipodThruster { Id = "AZ1", Thruster = new Thruster(), ServoMotor = new ServoMotor() };
         private readonly List<string> raised = new List<string>();
-        private readonly AzipodTrusterViewModel viewModel;
+        private readonly AzipodThrusterViewModel viewModel;
 
         public ViewModelTests()
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            viewModel = new AzipodTrusterViewModel(azipod);
+            viewModel = new AzipodThrusterViewModel(azipod);
             viewModel.PropertyChanged += (sender, e) => raised.Add(e.PropertyName);
         }
 
         [Fact]
         public void MainWindowHoldsFourAzipodsAt22Degrees()
         {
-            var main = new MainWidnowViewModel();
+            var main = new MainWindowViewModel();
             var all = new[] { main.AzFrL, main.AzFrR, main.AzBaL, main.AzBaR };
 
             Assert.Equal(new[] { "AZFRL", "AZFRR", "AZBAL", "AZBAR" }, all.Select(it => it.Name));

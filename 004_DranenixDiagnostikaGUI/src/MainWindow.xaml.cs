@@ -14,7 +14,7 @@ namespace Dranenix.DiagnostikaGUI
         {
             // The view model is set before InitializeComponent so bindings in the XAML resolve
             // against it when the tree is built.
-            this.DataContext = new MainWidnowViewModel();
+            this.DataContext = new MainWindowViewModel();
             InitializeComponent();
         }
     }

@@ -11,7 +11,7 @@ namespace Dranenix.DiagnostikaGUI.UserControls
     {
         public AzipodThrusterUC()
         {
-            // No DataContext is set here; the control takes its AzipodTrusterViewModel from
+            // No DataContext is set here; the control takes its AzipodThrusterViewModel from
             // whatever the parent binds.
             InitializeComponent();
         }

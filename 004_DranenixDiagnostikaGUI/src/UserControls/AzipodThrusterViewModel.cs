@@ -8,11 +8,11 @@ namespace Dranenix.DiagnostikaGUI.UserControls
     /// Wraps one AzipodThruster and raises change notifications under the names of the display
     /// properties.
     /// </summary>
-    public class AzipodTrusterViewModel : ObservableObject
+    public class AzipodThrusterViewModel : ObservableObject
     {
         private AzipodThruster _thruster;
 
-        public AzipodTrusterViewModel(AzipodThruster at)
+        public AzipodThrusterViewModel(AzipodThruster at)
         {
             _thruster = at;
         }

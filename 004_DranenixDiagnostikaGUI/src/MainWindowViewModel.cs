@@ -9,14 +9,14 @@ namespace Dranenix.DiagnostikaGUI
     /// Holds one view model per thruster, exposed under fixed property names that the window's XAML
     /// binds to.
     /// </summary>
-    public class MainWidnowViewModel : ObservableObject
+    public class MainWindowViewModel : ObservableObject
     {
-        public AzipodTrusterViewModel AzFrL { get; private set; }
-        public AzipodTrusterViewModel AzFrR { get; private set; }
-        public AzipodTrusterViewModel AzBaL { get; private set; }
-        public AzipodTrusterViewModel AzBaR { get; private set; }
+        public AzipodThrusterViewModel AzFrL { get; private set; }
+        public AzipodThrusterViewModel AzFrR { get; private set; }
+        public AzipodThrusterViewModel AzBaL { get; private set; }
+        public AzipodThrusterViewModel AzBaR { get; private set; }
 
-        public MainWidnowViewModel()
+        public MainWindowViewModel()
         {
             // Every thruster starts at 22 °C, zero current, power and angle, and servo index "A";
             // the four blocks differ only in Id.
@@ -30,7 +30,7 @@ namespace Dranenix.DiagnostikaGUI
 
             // The view model keeps this instance, so reassigning the local variable below does not
             // affect it.
-            AzFrL = new AzipodTrusterViewModel(at);
+            AzFrL = new AzipodThrusterViewModel(at);
 
             at = new AzipodThruster
             {
@@ -40,7 +40,7 @@ namespace Dranenix.DiagnostikaGUI
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
-            AzFrR = new AzipodTrusterViewModel(at);
+            AzFrR = new AzipodThrusterViewModel(at);
 
             at = new AzipodThruster
             {
@@ -50,7 +50,7 @@ namespace Dranenix.DiagnostikaGUI
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
-            AzBaL = new AzipodTrusterViewModel(at);
+            AzBaL = new AzipodThrusterViewModel(at);
 
             at = new AzipodThruster
             {
@@ -60,7 +60,7 @@ namespace Dranenix.DiagnostikaGUI
                 Thruster = new Thruster { Current = 0.0, Power = 0, Temperature = 22.0 }
             };
 
-            AzBaR = new AzipodTrusterViewModel(at);
+            AzBaR = new AzipodThrusterViewModel(at);
         }
     }
 }
